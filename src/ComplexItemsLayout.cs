@@ -263,7 +263,7 @@ namespace DevExpress.Android.CollectionView.Layouts {
         /// constructed the object and the managed peer is being attached.
         /// </summary>
         [Register(".ctor", "()V", "")]
-        protected ComplexItemsLayout() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer) {
+        protected unsafe ComplexItemsLayout() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer) {
             if (Handle != IntPtr.Zero) {
                 return;
             }
