@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Android.Graphics;
 using DevExpress.Android.CollectionView;
 using DevExpress.Android.CollectionView.Core;
@@ -26,6 +27,13 @@ namespace Example {
             Console.WriteLine($"at (200, 75): item {((ItemElement)layout.FindElementBy(new Point(200, 75))).Position}");
             layout.Measure(viewport);
             Console.WriteLine($"extent after Measure: {layout.Extent}");
+
+            var recycled = new List<int>();
+            layout.Recycle += (sender, e) => recycled.Add(((ItemElement)e.Element).Position);
+            layout.ScrollBy(80, viewport);
+            layout.Layout(viewport);
+            Console.WriteLine($"scrolled up 80 px, recycled: {string.Join(", ", recycled)}");
+            Print(layout);
         }
 
         static void Print(VerticalLayout layout) {

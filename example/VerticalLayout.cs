@@ -42,6 +42,14 @@ namespace Example {
             get { return ObtainExtentSize(); }
         }
 
+        /// <summary>
+        /// Moves every row up by pixels, as a scroll gesture would, and drops the rows that leave
+        /// the viewport.
+        /// </summary>
+        public void ScrollBy(int pixels, Rect viewport) {
+            MoveLayoutItems(CalcContentOffsetCorrection(-pixels), viewport);
+        }
+
         protected override Point CalcContentOffsetCorrection(int offset) {
             return new Point(0, offset);
         }

@@ -78,8 +78,8 @@ namespace com.devexpress.dxlistview.layouts {
         /// The cached rows, in axis order.
         /// </summary>
         public readonly List<LayoutSpanContainer> rows = new List<LayoutSpanContainer>();
-        public object appearanceOwner;
-        object adapter, owner, recycleListener;
+        public object appearanceOwner, recycleListener;
+        object adapter, owner;
         int spanCount = 1, itemSpacing, spanSpacing, additionalFromStart, additionalFromEnd;
         bool forceSync;
         readonly SparseArray layouts = new SparseArray(), updatedLayouts = new SparseArray();
