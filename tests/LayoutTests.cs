@@ -18,8 +18,6 @@ namespace Tests {
     /// Layout settings and the layout pass, through ComplexItemsLayout as a subclass uses it.
     /// </summary>
     public class LayoutTests {
-        static (int, int, int, int) Edges(Rect rect) => (rect.Left, rect.Top, rect.Right, rect.Bottom);
-
         [Fact]
         public void Settings_are_kept_by_Java_and_read_back() {
             var layout = new VerticalLayout(10, 20);
@@ -72,7 +70,7 @@ namespace Tests {
 
             Assert.Equal(new[] { 0, 1, 2, 3, 4, 5 }, layout.Created.Select(item => item.Position));
             Assert.Equal(new[] { (0, 0, 150, 40), (156, 0, 307, 60), (0, 70, 150, 100), (156, 70, 307, 120), (0, 130, 150, 200), (156, 130, 307, 150) },
-                layout.Created.Select(item => Edges(item.Bounds)));
+                layout.Created.Select(item => Probe.Edges(item.Bounds)));
             Assert.Equal(6, layout.Layouts.Size());
             for (int i = 0; i < 6; i++) {
                 Assert.Equal(i, layout.Layouts.KeyAt(i));
@@ -127,9 +125,9 @@ namespace Tests {
             layout.IsUpdateLocked = false;
             layout.UpdateItems(true, false);
             Assert.NotSame(before, item.Bounds);
-            Assert.Equal((0, 70, 150, 100), Edges(item.Bounds));
+            Assert.Equal((0, 70, 150, 100), Probe.Edges(item.Bounds));
             layout.UpdateItems();
-            Assert.Equal((0, 70, 150, 95), Edges(item.Bounds));
+            Assert.Equal((0, 70, 150, 95), Probe.Edges(item.Bounds));
             Assert.All(layout.Created, element => Assert.Equal(25, element.MeasuredHeight));
         }
 

@@ -4,6 +4,8 @@ using Android.Util;
 using DevExpress.Android.CollectionView.Layouts;
 using DevExpress.Android.CollectionView.Swipes;
 using Example;
+using Java.Interop;
+using JavaLayout = com.devexpress.dxlistview.layouts.ComplexItemsLayout;
 
 namespace Tests {
     /// <summary>
@@ -58,6 +60,13 @@ namespace Tests {
         public void Remove(LayoutSpanContainer row) => RemoveContainer(row);
         public LayoutAnchor Anchor(Rect viewport, int avgItemSize, bool toEnd, int itemCount) => CalculateAnchor(viewport, avgItemSize, toEnd, itemCount);
         public Point Correction(int minItemSize) => CalculateCorrection(minItemSize);
+        /// <summary>
+        /// The Java object of this layout, as the stand-in holds it.
+        /// </summary>
+        public JavaLayout JavaSide => (JavaLayout)JavaHost.ObjectOf(Handle);
+
+        public static (int, int, int, int) Edges(Rect rect) => (rect.Left, rect.Top, rect.Right, rect.Bottom);
+
         public int SizeMeasureSpec(int viewType) => GetSizeMeasureSpec(viewType);
         public SparseArray Updated => UpdatedLayouts;
         public IList<int> Spans { get => SpanSizes; set => SpanSizes = value; }

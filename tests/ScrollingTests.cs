@@ -8,7 +8,6 @@ using Example;
 using Java.Interop;
 using Xunit;
 using JavaAnchor = com.devexpress.dxlistview.layouts.LayoutAnchor;
-using JavaLayout = com.devexpress.dxlistview.layouts.ComplexItemsLayout;
 using JavaSize = com.devexpress.dxlistview.core.DXSize;
 
 namespace Tests {
@@ -19,13 +18,9 @@ namespace Tests {
     public class ScrollingTests {
         static readonly Rect Viewport = new Rect(0, 0, 307, 150);
 
-        static JavaLayout Java(Probe layout) => (JavaLayout)JavaHost.ObjectOf(layout.Handle);
-
-        static (int, int, int)[] Rows(Probe layout) => Java(layout).rows.Select(row => (row.position, row.start, row.size)).ToArray();
+        static (int, int, int)[] Rows(Probe layout) => layout.JavaSide.rows.Select(row => (row.position, row.start, row.size)).ToArray();
 
         static int[] Positions(Android.Util.SparseArray elements) => Enumerable.Range(0, elements.Size()).Select(elements.KeyAt).ToArray();
-
-        static (int, int, int, int) Edges(Rect rect) => (rect.Left, rect.Top, rect.Right, rect.Bottom);
 
         [Fact]
         public void Recycle_handlers_share_one_Java_listener_and_get_the_elements_the_subclass_created() {
@@ -38,7 +33,7 @@ namespace Tests {
             layout.Recycle += one;
             layout.Recycle += two;
             IRecycleListener listener = Assert.Single(layout.Listeners);
-            Assert.Same(listener, Java(layout).recycleListener);
+            Assert.Same(listener, layout.JavaSide.recycleListener);
 
             layout.Remove(layout.FirstVisibleContainer);
             Assert.Equal(new (object, LayoutElement)[] { (layout, layout.Created[0]), (layout, layout.Created[1]) }, first);
@@ -48,7 +43,7 @@ namespace Tests {
             Assert.Single(layout.Listeners);
             layout.Recycle -= two;
             Assert.Null(layout.Listeners[1]);
-            Assert.Null(Java(layout).recycleListener);
+            Assert.Null(layout.JavaSide.recycleListener);
             layout.Remove(layout.FirstVisibleContainer);
             Assert.Equal(2, first.Count);
             Assert.Equal(2, second.Count);
@@ -64,8 +59,8 @@ namespace Tests {
             Assert.Equal(new[] { 0, 1 }, recycled);
             Assert.Equal(new[] { (2, -10, 50), (4, 50, 70) }, Rows(layout));
             Assert.Equal(new[] { 2, 3, 4, 5 }, Positions(layout.Layouts));
-            Assert.Equal((156, -10, 307, 40), Edges(layout.Created[3].Bounds));
-            Assert.Equal((0, 50, 150, 120), Edges(layout.Created[4].Bounds));
+            Assert.Equal((156, -10, 307, 40), Probe.Edges(layout.Created[3].Bounds));
+            Assert.Equal((0, 50, 150, 120), Probe.Edges(layout.Created[4].Bounds));
         }
 
         [Fact]
@@ -76,13 +71,13 @@ namespace Tests {
             layout.Layout(new Rect(0, 100, 307, 250));
             Assert.Equal(new[] { 0, 1 }, recycled);
             Assert.Equal(new[] { (2, 70, 50), (4, 130, 70), (6, 210, 80) }, Rows(layout));
-            Assert.Equal((156, 210, 307, 255), Edges(layout.Created[7].Bounds));
+            Assert.Equal((156, 210, 307, 255), Probe.Edges(layout.Created[7].Bounds));
 
             layout.Layout(Viewport);
             Assert.Equal(new[] { 0, 1, 6, 7 }, recycled);
             Assert.Equal(new[] { (0, 0, 60), (2, 70, 50), (4, 130, 70) }, Rows(layout));
             Assert.Equal(new[] { 0, 1, 2, 3, 4, 5 }, Positions(layout.Updated));
-            Assert.Equal((0, 0, 150, 40), Edges(((ItemElement)layout.Layouts.Get(0)).Bounds));
+            Assert.Equal((0, 0, 150, 40), Probe.Edges(((ItemElement)layout.Layouts.Get(0)).Bounds));
         }
 
         [Fact]
@@ -112,8 +107,8 @@ namespace Tests {
             LayoutSpanContainer below = layout.AddContainerForPositionToCache(6, true, 210);
             LayoutSpanContainer above = layout.AddContainerForPositionToCache(0, false, 60);
             Assert.Equal(new[] { (0, 0, 60), (2, 70, 50), (4, 130, 70), (6, 210, 80) }, Rows(layout));
-            Assert.Same(Java(layout).rows[3], JavaHost.ObjectOf(below.Handle));
-            Assert.Same(Java(layout).rows[0], JavaHost.ObjectOf(above.Handle));
+            Assert.Same(layout.JavaSide.rows[3], JavaHost.ObjectOf(below.Handle));
+            Assert.Same(layout.JavaSide.rows[0], JavaHost.ObjectOf(above.Handle));
             Assert.Equal(new[] { 0, 1, 2, 3, 4, 5, 6, 7 }, Positions(layout.Layouts));
             Assert.Null(layout.AddContainerForPositionToCache(8, true, 300));
         }
@@ -144,8 +139,8 @@ namespace Tests {
             Assert.False(layout.IsForceSyncLayoutRequested);
             var size = (JavaSize)JavaHost.ObjectOf(layout.ExtentSize.Handle);
             Assert.Equal((0, 0), (size.width, size.height));
-            Assert.Equal((0, 0, 0, 0), Edges(layout.CurrentViewport));
-            Assert.Equal((0, 0, 0, 0), Edges(layout.Temp));
+            Assert.Equal((0, 0, 0, 0), Probe.Edges(layout.CurrentViewport));
+            Assert.Equal((0, 0, 0, 0), Probe.Edges(layout.Temp));
         }
 
         [Fact]

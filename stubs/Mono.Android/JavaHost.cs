@@ -20,6 +20,7 @@ namespace Java.Interop {
         static readonly Dictionary<IntPtr, Java.Lang.Object> peers = new Dictionary<IntPtr, Java.Lang.Object>();
         static readonly Dictionary<IntPtr, Dictionary<string, Delegate>> registeredNatives = new Dictionary<IntPtr, Dictionary<string, Delegate>>();
         static readonly Dictionary<Type, Dictionary<string, Delegate>> nativesByType = new Dictionary<Type, Dictionary<string, Delegate>>();
+        static readonly Dictionary<(string, Type), Type> bindings = new Dictionary<(string, Type), Type>();
         static readonly Dictionary<Type, Dictionary<string, MemberInfo>> javaMembers = new Dictionary<Type, Dictionary<string, MemberInfo>>();
         static readonly Dictionary<string, Type> javaClasses = typeof(JavaHost).Assembly.GetTypes()
             .Where(type => !typeof(Java.Lang.Object).IsAssignableFrom(type) && type.IsDefined(typeof(RegisterAttribute), false))
@@ -73,12 +74,21 @@ namespace Java.Interop {
                     return (T)(object)peer;
                 }
             }
-            string jniName = javaObject.GetType().GetCustomAttribute<RegisterAttribute>().Name;
-            Type binding = AppDomain.CurrentDomain.GetAssemblies()
-                .Where(assembly => assembly.GetReferencedAssemblies().Any(name => name.Name == typeof(JavaHost).Assembly.GetName().Name))
-                .SelectMany(assembly => assembly.GetTypes())
-                .First(type => typeof(Java.Lang.Object).IsAssignableFrom(type) && typeof(T).IsAssignableFrom(type) && !type.IsAbstract
-                    && type.GetCustomAttribute<RegisterAttribute>(false)?.Name == jniName);
+            (string, Type) key = (javaObject.GetType().GetCustomAttribute<RegisterAttribute>().Name, typeof(T));
+            Type binding;
+            lock (gate) {
+                bindings.TryGetValue(key, out binding);
+            }
+            if (binding == null) {
+                binding = AppDomain.CurrentDomain.GetAssemblies()
+                    .Where(assembly => assembly.GetReferencedAssemblies().Any(name => name.Name == typeof(JavaHost).Assembly.GetName().Name))
+                    .SelectMany(assembly => assembly.GetTypes())
+                    .First(type => typeof(Java.Lang.Object).IsAssignableFrom(type) && typeof(T).IsAssignableFrom(type) && !type.IsAbstract
+                        && type.GetCustomAttribute<RegisterAttribute>(false)?.Name == key.Item1);
+                lock (gate) {
+                    bindings[key] = binding;
+                }
+            }
             return (T)Activator.CreateInstance(binding, Everything, null, new object[] { handle, JniHandleOwnership.DoNotTransfer }, null);
         }
 
