@@ -157,11 +157,11 @@ namespace Java.Interop {
                     registeredNatives.TryGetValue(handle, out natives);
                 }
             }
-            (char[] parameters, char result) = Kinds(encodedMember);
             if (natives == null || !natives.TryGetValue(encodedMember, out Delegate native)) {
                 MethodInfo method = JavaMember(target, encodedMember) as MethodInfo ?? throw new MissingMethodException($"Abstract Java method {encodedMember} has no implementation in {target.GetType()}.");
                 return method.Invoke(target, BindingFlags.DoNotWrapExceptions, null, arguments, null);
             }
+            (char[] parameters, char result) = Kinds(encodedMember);
             object[] values = new object[arguments.Length + 2];
             values[0] = IntPtr.Zero;
             values[1] = handle;
