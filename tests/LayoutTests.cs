@@ -127,7 +127,8 @@ namespace Tests {
             Assert.NotSame(before, item.Bounds);
             Assert.Equal((0, 70, 150, 100), Probe.Edges(item.Bounds));
             layout.UpdateItems();
-            Assert.Equal((0, 70, 150, 95), Probe.Edges(item.Bounds));
+            Assert.Equal((0, 35, 150, 60), Probe.Edges(item.Bounds));
+            Assert.Equal((0, 70, 150, 95), Probe.Edges(layout.Created[4].Bounds));
             Assert.All(layout.Created, element => Assert.Equal(25, element.MeasuredHeight));
         }
 

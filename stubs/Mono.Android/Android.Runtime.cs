@@ -1,5 +1,5 @@
 // Stand-in for the Android runtime's Android.Runtime types that the binding uses: only the members it calls.
-// Not the real runtime; ../../README.md and ../../../shared/standin.md say how it behaves.
+// Not the real runtime; ../../README.md says what stubs/ is.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,5 @@
 // Stand-in for the Java VM behind the Android runtime, in process: handles, peers, natives, fields, and the calls
-// from managed code into the Java side and back. Not the real runtime; ../../../shared/standin.md says how it
-// behaves, ../../README.md what stubs/ is.
+// from managed code into the Java side and back. Not the real runtime; ../../README.md says what stubs/ is.
 using System;
 using System.Collections.Generic;
 using System.Linq;

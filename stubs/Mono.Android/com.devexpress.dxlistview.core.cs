@@ -1,5 +1,5 @@
 // Stand-in for the bound Java library's core package: plain C# classes in place of the Java classes that the
-// binding names, written from its callers and ../../../shared/standin.md. Not the library; see ../../README.md.
+// binding names, written from its callers. Not the library; see ../../README.md.
 using Android.Runtime;
 
 namespace com.devexpress.dxlistview.core {

@@ -1,6 +1,6 @@
 // Stand-in for the bound Java library's layouts package: plain C# classes in place of the Java classes that the
-// binding names, each member under the "name.signature" that the binding sends, written from its callers and
-// ../../../shared/standin.md. Not the library; see ../../README.md.
+// binding names, each member under the "name.signature" that the binding sends, written from its callers.
+// Not the library; see ../../README.md.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -58,7 +58,7 @@ namespace com.devexpress.dxlistview.layouts {
 
     /// <summary>
     /// Abstract in Java: its abstract members have no body here, so JavaHost.Call reaches the managed subclass's
-    /// implementation, and fails without one. Every call marked "call" in standin.md goes through Call, so a
+    /// implementation, and fails without one. Every call to an overridable member goes through Call, so a
     /// managed override is reached; axis values always come from the subclass.
     /// </summary>
     [Register("com/devexpress/dxlistview/layouts/ComplexItemsLayout")]
@@ -209,7 +209,8 @@ namespace com.devexpress.dxlistview.layouts {
 
         /// <summary>
         /// Splits the known size into span sizes (the last one takes the remainder), then measures every cached
-        /// row again and asks the subclass for the extent.
+        /// row again, each row after the first starting right after the one before, and asks the subclass for the
+        /// extent.
         /// </summary>
         [Register("measure.(Landroid/graphics/Rect;)V")]
         public void measure(Rect viewport) {
@@ -220,7 +221,11 @@ namespace com.devexpress.dxlistview.layouts {
                 spanSizes[span] = span < spanCount - 1 ? available / spanCount : available - available / spanCount * (spanCount - 1);
             }
             Call("resetExtentSize.(Landroid/graphics/Rect;)V", viewport);
-            foreach (LayoutSpanContainer row in rows) {
+            for (int i = 0; i < rows.Count; i++) {
+                LayoutSpanContainer row = rows[i];
+                if (i > 0) {
+                    row.start = rows[i - 1].start + rows[i - 1].size + itemSpacing;
+                }
                 row.size = row.elements.Max(Measure);
                 UpdateExtent(row.position, row.size, viewport);
             }
