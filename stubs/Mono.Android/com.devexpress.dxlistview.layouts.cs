@@ -224,7 +224,7 @@ namespace com.devexpress.dxlistview.layouts {
             for (int i = 0; i < rows.Count; i++) {
                 LayoutSpanContainer row = rows[i];
                 if (i > 0) {
-                    row.start = rows[i - 1].start + rows[i - 1].size + itemSpacing;
+                    row.start = NextStart(rows[i - 1]);
                 }
                 row.size = row.elements.Max(Measure);
                 UpdateExtent(row.position, row.size, viewport);
@@ -285,16 +285,21 @@ namespace com.devexpress.dxlistview.layouts {
         void FillTowardEnd(Rect viewport) {
             LayoutSpanContainer last = rows.LastOrDefault();
             int position = last == null ? 0 : last.position + spanCount;
-            int start = last == null ? StartBound(viewport) : last.start + last.size + itemSpacing;
+            int start = last == null ? StartBound(viewport) : NextStart(last);
             while (start < EndBound(viewport) + additionalFromEnd) {
                 LayoutSpanContainer row = AddContainer(position, true, start);
                 if (row == null) {
                     return;
                 }
                 position += spanCount;
-                start = row.start + row.size + itemSpacing;
+                start = NextStart(row);
             }
         }
+
+        /// <summary>
+        /// Where the row after this one starts: right after it, itemSpacing apart.
+        /// </summary>
+        int NextStart(LayoutSpanContainer row) => row.start + row.size + itemSpacing;
 
         void FillTowardStart(Rect viewport) {
             while (rows.Count > 0 && rows[0].position > 0 && rows[0].start - itemSpacing > StartBound(viewport) - additionalFromStart) {
