@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Android.Graphics;
+using Android.Runtime;
 using DevExpress.Android.CollectionView.Core;
 using DevExpress.Android.CollectionView.Layouts;
 using Java.Interop;
@@ -10,8 +11,10 @@ using JavaSize = com.devexpress.dxlistview.core.DXSize;
 
 namespace Tests {
     /// <summary>
-    /// A subclass overriding members that Java calls, recording each call before it runs the base member.
+    /// A subclass overriding members that Java calls, recording each call before it runs the base member. It
+    /// names its own Java class, as a subclass may.
     /// </summary>
+    [Register("tests/Overriding")]
     public class Overriding : Probe {
         public readonly List<string> Calls = new List<string>();
 

@@ -99,7 +99,9 @@ namespace Java.Interop {
 
         /// <summary>
         /// The natives of a managed type, by "name.signature": each method it overrides whose base declaration has
-        /// a connector, and each method of its interfaces that has one. The connector gives the delegate.
+        /// a connector, and each method of its interfaces that has one. The connector gives the delegate. A method
+        /// declared in a binding type (DoNotGenerateAcw) is the Java class's own, not a native; a subclass that
+        /// names its own Java class with [Register] still gets its overrides.
         /// </summary>
         static Dictionary<string, Delegate> NativesOf(Type managedType) {
             lock (gate) {
@@ -119,7 +121,7 @@ namespace Java.Interop {
                 natives[register.Name + "." + register.Signature] = (Delegate)getHandler.Invoke(null, null);
             }
             foreach (MethodInfo method in managedType.GetMethods(Everything)) {
-                if (!method.DeclaringType.IsDefined(typeof(RegisterAttribute), false) && method.GetBaseDefinition() != method) {
+                if (method.DeclaringType.GetCustomAttribute<RegisterAttribute>(false)?.DoNotGenerateAcw != true && method.GetBaseDefinition() != method) {
                     Add(method.GetBaseDefinition());
                 }
             }
